@@ -384,10 +384,10 @@ public class FishBoxSystem : MonoBehaviour
                 }
             }
 
-            // The int Random.Range(1, Range) returns 1..Range-1. With weights 3 and 5 (sum 8), a
-            // roll of 1 to 3 picks the first kind and 4 to 7 picks the second. A total of 1 or
+            // The int Random.Range(1, Range + 1) returns 1..Range. With weights 3 and 5 (sum 8), a
+            // roll of 1 to 3 picks the first kind and 4 to 8 picks the second. A total of 1 or
             // less always returns 1.
-            int randomV = Random.Range(1, Range);
+            int randomV = Random.Range(1, Range + 1);
 
             for (int i = 0; i < temp.Length; i++)
             {

@@ -35,7 +35,11 @@ internal static class Play
         return Start();
     }
 
-    public static void Tap(string path) => Assert.Null(EngineHost.Tap(path));
+    public static void Tap(string path)
+    {
+        Assert.Null(EngineHost.Tap(path));
+        Assert.Empty(EngineHost.Errors);
+    }
 
     public static string Text(string path) => EngineHost.Find(path, out string error).GetComponent<Text>().text;
 
