@@ -9,10 +9,9 @@ namespace UnityEngine
 {
     public class Object
     {
-        private string objectName = "";
         internal bool destroyed;
 
-        public virtual string name { get => objectName; set => objectName = value; }
+        public string name { get; set; } = "";
 
         // As in Unity, a destroyed object compares equal to null.
         private static bool IsNull(Object o) => ReferenceEquals(o, null) || o.destroyed;
@@ -121,10 +120,6 @@ namespace UnityEngine
 
         public Transform transform => gameObject.transform;
 
-        public string tag { get => gameObject.tag; set => gameObject.tag = value; }
-
-        public override string name { get => gameObject.name; set => gameObject.name = value; }
-
         public Component GetComponent(Type type) => gameObject.GetComponent(type);
 
         public T GetComponent<T>() => gameObject.GetComponent<T>();
@@ -154,10 +149,6 @@ namespace UnityEngine
         public Quaternion rotation = Quaternion.identity;
 
         public Transform parent { get => parentTransform; set => SetParent(value); }
-
-        public int childCount => children.Count;
-
-        public Transform GetChild(int index) => children[index];
 
         public Vector3 position
         {
