@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
@@ -10,25 +8,6 @@ using static Play;
 public class MenuAndSaveTests
 {
     private const string TankBall = "FishBox/Tank/Balls/Ball(Clone)";
-
-    private static string Picture(string path) => EngineHost.Find(path, out _).GetComponent<Image>().sprite.name;
-
-    /// <summary>What the game writes to standard output (ads, opened addresses) while action runs.</summary>
-    private static string Printed(Action action)
-    {
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            action();
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
-        return output.ToString();
-    }
 
     [Fact]
     public void ExtraMoneyAtLevelTwentyPaysByLevelAfterTheRewardedVideo()

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -44,4 +46,23 @@ internal static class Play
     public static string Text(string path) => EngineHost.Find(path, out string error).GetComponent<Text>().text;
 
     public static bool Shown(string path) => EngineHost.Find(path, out _) != null;
+
+    public static string Picture(string path) => EngineHost.Find(path, out _).GetComponent<Image>().sprite.name;
+
+    /// <summary>What the game writes to standard output (ads, opened addresses) while action runs.</summary>
+    public static string Printed(Action action)
+    {
+        TextWriter console = Console.Out;
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        try
+        {
+            action();
+        }
+        finally
+        {
+            Console.SetOut(console);
+        }
+        return output.ToString();
+    }
 }

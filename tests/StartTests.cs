@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
@@ -33,23 +31,13 @@ public class StartTests
         // The bought ball is in the tank; its first bounce on a wall pays 1 and saves the game.
         Assert.Null(EngineHost.Collide("FishBox/Tank/Balls/Ball(Clone)", "FishBox/Tank/TopWall"));
 
-        TextWriter console = Console.Out;
-        StringWriter output = new StringWriter();
-        Console.SetOut(output);
-        try
-        {
-            Start();
-        }
-        finally
-        {
-            Console.SetOut(console);
-        }
+        string printed = Printed(() => Start());
 
-        Assert.Contains("Ad shown: AD_TYPE_FULLSCREEN 1", output.ToString());
+        Assert.Contains("Ad shown: AD_TYPE_FULLSCREEN 1", printed);
         Assert.False(Shown("Menu/DescriptionPage"));
         Assert.Equal("1", Text("FishBox/Money"));
         Assert.Equal("LV.1", Text("FishBox/Level"));
-        Assert.Equal("Ball1", EngineHost.Find("FishBox/BallSlot0", out _).GetComponent<Image>().sprite.name);
+        Assert.Equal("Ball1", Picture("FishBox/BallSlot0"));
         Assert.True(Shown("FishBox/Tank/Balls/Ball(Clone)"));
         Assert.Empty(EngineHost.Errors);
     }

@@ -12,8 +12,6 @@ public class TankAndShopTests
     private const string TankBall = "FishBox/Tank/Balls/Ball(Clone)";
     private const string TankCrystal = "FishBox/Tank/Crystals/Crystal(Clone)";
 
-    private static string Picture(string path) => EngineHost.Find(path, out _).GetComponent<Image>().sprite.name;
-
     private static int Count(string path)
     {
         int count = 0;
