@@ -160,9 +160,9 @@ public class SummonPage : Page
 
     public string RandomGetItem()
     {
-        // Weighted pick: a value in [0, ItemRangeMax) is reduced by each weight until it reaches 0
-        // or less. With weights {10,20} and a maximum of 30, the values 0 to 10 pick item 0 and 11
-        // to 29 pick item 1.
+        // Weighted pick: a value in [0, ItemRangeMax) is reduced by each weight until it falls below
+        // 0. With weights {10,20} and a maximum of 30, the values 0 to 9 pick item 0 and 10 to 29
+        // pick item 1.
         int Index = Random.Range(0, ItemRangeMax);
         // Returned unchanged if no bucket is reached, for example when ItemRangeMax is larger than
         // the sum of the weights.
@@ -170,7 +170,7 @@ public class SummonPage : Page
         for (int i = 0; i < ItemRange.Length; i++)
         {
             Index -= ItemRange[i];
-            if (Index <= 0)
+            if (Index < 0)
             {
                 print("switchItem" + i);
                 Item = switchItem(i);

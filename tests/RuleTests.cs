@@ -45,6 +45,9 @@ public class RuleTests
         Assert.Equal("女神祝福 晶塊放置上限+1", summon.switchItem(4));
         Assert.Equal(31, Game.Player.CrystalMax);
         Assert.Equal(31, Game.CSInstance.PlayerUsedCrystal.Length);
+        summon.ItemRange = new[] { 0, 0, 0, 0, 1 };
+        summon.ItemRangeMax = 1;
+        Assert.Equal("女神祝福 晶塊放置上限+1", summon.RandomGetItem());
 
         foreach (int ball in summon.BallIndexList)
             Game.SetCanUseBall(ball, true);
