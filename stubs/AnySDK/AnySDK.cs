@@ -1,4 +1,4 @@
-// Stand-in for the AnySDK ads SDK (namespace anysdk). It calls no server: init keeps the keys, a
+// Stand-in for the AnySDK ads SDK (namespace anysdk). It calls no server: init needs no keys, a
 // shown ad is written to standard output, and a rewarded video reports to the listener that it
 // played to the end.
 using System;
@@ -23,20 +23,10 @@ namespace anysdk
     {
         private static readonly AnySDK instance = new AnySDK();
 
-        public string AppKey { get; private set; }
-        public string AppSecret { get; private set; }
-        public string PrivateKey { get; private set; }
-        public string OauthLoginServer { get; private set; }
-
         public static AnySDK getInstance() => instance;
 
-        public void init(string appKey, string appSecret, string privateKey, string oauthLoginServer)
-        {
-            AppKey = appKey;
-            AppSecret = appSecret;
-            PrivateKey = privateKey;
-            OauthLoginServer = oauthLoginServer;
-        }
+        /// <summary>With no server to reach, the keys are not needed.</summary>
+        public void init(string appKey, string appSecret, string privateKey, string oauthLoginServer) { }
     }
 
     public class AnySDKAds

@@ -1,5 +1,5 @@
 // Stand-in for the Unity engine's UI (UnityEngine.UI), events (UnityEngine.Events) and
-// UnityEngine.Assertions. Nothing is drawn: EngineHost.Screen writes what these hold as text.
+// UnityEngine.Assertions. Nothing is drawn: EngineHost.ScreenText writes what these hold as text.
 using System;
 using System.Collections.Generic;
 
