@@ -28,8 +28,8 @@ public class GameSystem : MonoBehaviour
     #region Initialization
 
     /// <summary>
-    /// Keeps one GameSystem: another instance's GameObject is destroyed. GSInstance is still
-    /// reassigned after that, so the latest Awake wins the static.
+    /// Keeps one GameSystem: a later instance destroys its own GameObject and stops there, so
+    /// GSInstance stays with the first.
     /// </summary>
     private void Awake()
     {
@@ -38,6 +38,7 @@ public class GameSystem : MonoBehaviour
         {
             // If that is the case, we destroy other instances
             Destroy(gameObject);
+            return;
         }
 
         // Here we save our singleton instance
@@ -368,8 +369,7 @@ public class GameSystem : MonoBehaviour
         print(Index + "SetCanUseBall" + change);
         Player.SetCanUseBall(Index, change);
 
-        // Sets CanUsed to true even when change is false.
-        BSInstance.GetBall(Index).CanUsed = true;
+        BSInstance.GetBall(Index).CanUsed = change;
 
         Save();
 

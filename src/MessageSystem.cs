@@ -41,7 +41,8 @@ public class MessageSystem : MonoBehaviour
     {
         MessageInfo[0].text = Info;
         MessageBox[0].SetActive(true);
-        // A wait time of 0 keeps the box up until Button0_Click.
+        // A wait time of 0 keeps the box up until Button0_Click, and stops an earlier timer.
+        MBoxShow = false;
         if (WaitTime != 0)
         {
             waitTime = WaitTime;

@@ -19,6 +19,12 @@ public class StartTests
         Assert.Equal("100", Text("FishBox/Money"));
         Assert.Equal("LV.1", Text("FishBox/Level"));
         Assert.True(Shown("Menu/DescriptionPage/Title"));
+
+        // A second GameSystem that wakes beside the first destroys itself and leaves the game to it.
+        GameSystem first = Game;
+        Object.Instantiate(first.gameObject, first.transform.parent);
+        EngineHost.Wait(0.02f);
+        Assert.Same(first, Game);
         Assert.Empty(EngineHost.Errors);
     }
 
