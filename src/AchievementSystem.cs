@@ -65,8 +65,7 @@ public class AchievementSystem : MonoBehaviour
         for (int i = 0; i < 30; i++)
         {
             // A missing key reads as 0, so an achievement never saved loads as locked.
-            int temp = PlayerPrefs.GetInt("AchievementList" + i);
-            AchievementList[i] = temp == 1 ? true : false;
+            AchievementList[i] = PlayerPrefs.GetInt("AchievementList" + i) == 1;
         }
         // Writing back at once makes all 30 keys exist after the first load.
         SaveAchievementList();

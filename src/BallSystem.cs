@@ -26,7 +26,6 @@ public class BallSystem : MonoBehaviour
     public void CheckBallAllRight()
     {
         bool[] DeleteList = new bool[PlayerBallData.Length];
-        bool[] changed = new bool[PlayerBallData.Length];
 
         for (int i = 0; i < 4; i++)
         {
@@ -76,7 +75,6 @@ public class BallSystem : MonoBehaviour
             }
         }
         BallIsFull = true;
-        return;
     }
 
     public void LoadBallData()

@@ -77,11 +77,11 @@ public class FishBoxSystem : MonoBehaviour
                         continue;
                     }
 
-                    R2D = cry.GetComponent(typeof(Rigidbody2D)) as Rigidbody2D;
+                    R2D = cry.GetComponent<Rigidbody2D>();
                     // Pulls each fish toward the centre of CrystalItemListTransform; the unit
                     // direction is scaled by the distance, so the force grows linearly with
                     // distance, like a spring.
-                    m_Force2 = (Vector2)(CrystalItemListTransform.position - R2D.transform.position).normalized;          //创建物体A指向物体B的向量  
+                    m_Force2 = (CrystalItemListTransform.position - R2D.transform.position).normalized;          //创建物体A指向物体B的向量  
                     m_Force2 *= Vector2.Distance(CrystalItemListTransform.position, R2D.transform.position);  //该向量的长度即为两物体的距离  
                     R2D.AddForce(m_Force2 * m_Force);
                 }
@@ -255,14 +255,12 @@ public class FishBoxSystem : MonoBehaviour
 
     public Vector3 RandomBallStartPosition()
     {
-        int tmp = Random.Range(0, BallStartPosition.Length);
-        return BallStartPosition[tmp].position;
+        return BallStartPosition[Random.Range(0, BallStartPosition.Length)].position;
     }
 
     public Vector3 RandomCrystalStartPosition()
     {
-        int tmp = Random.Range(0, CrystalStartPosition.Length);
-        return CrystalStartPosition[tmp].position;
+        return CrystalStartPosition[Random.Range(0, CrystalStartPosition.Length)].position;
     }
 
     /// <summary>
