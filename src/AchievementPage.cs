@@ -19,20 +19,20 @@ public class AchievementPage : Page {
         Achievement[] AchievementItemList = GSInstance.ASInstance.AchievementItemList;
         bool[] AchievementList = GSInstance.ASInstance.AchievementList;
 
-        int StackMax = 0;//計數器
+        int count = 0;//計數器
         // One row is created up front, so even zero achievements leave CountLength at 1.
-        Transform Tf = NewList();
+        Transform rowTransform = NewList();
         for (int i = 0; i < AchievementList.Length; i++) {//成就數量
             //產生物件
-            if (StackMax >= 3) {//三個水平進行移動
-                StackMax = 0;
-                Tf = NewList();
+            if (count >= 3) {//三個水平進行移動
+                count = 0;
+                rowTransform = NewList();
             }
 
-            AchievementItem AI = Instantiate(AchievementItemObject, Tf).GetComponent<AchievementItem>();
+            AchievementItem AI = Instantiate(AchievementItemObject, rowTransform).GetComponent<AchievementItem>();
             AI.Reset(this, AchievementItemList[i], AchievementList[i]);
 
-            StackMax++;
+            count++;
         }
 
         // Each row is 420 high: 7 achievements make 3 rows, so 1260 high.

@@ -25,16 +25,16 @@ public class BallSystem : MonoBehaviour
     /// </summary>
     public void CheckBallAllRight()
     {
-        bool[] DeleteList = new bool[PlayerBallData.Length];
+        bool[] PlacedList = new bool[PlayerBallData.Length];
 
         for (int i = 0; i < 4; i++)
         {
             if (GSInstance.Player.UsedBallIndex[i] != -1)
-                DeleteList[GSInstance.Player.UsedBallIndex[i]] = true;
+                PlacedList[GSInstance.Player.UsedBallIndex[i]] = true;
         }
         for (int i = 0; i < PlayerBallData.Length; i++)
         {
-            if (!DeleteList[i])
+            if (!PlacedList[i])
                 PlayerBallData[i].Used = false;
             PlayerBallInfo[i].UpdateBall();
         }

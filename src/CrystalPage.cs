@@ -17,7 +17,7 @@ public class CrystalPage : Page {
     public override void open() {
         // After the first build, opening only refreshes the existing items' text and images.
         if (Ready) {//更新清單即可
-            ResetBallListItemList();
+            ResetCrystalListItemList();
         } else {//才生成
             // The list is built once; crystals added later need Ready set false to appear.
             Reset();
@@ -29,7 +29,7 @@ public class CrystalPage : Page {
 
     }
 
-    public void ResetBallListItemList() {
+    public void ResetCrystalListItemList() {
         foreach (var item in CrystalListItemList) {
             item.ResetInfo();
         }
@@ -42,23 +42,23 @@ public class CrystalPage : Page {
 
         CountLength = 0;
 
-        int Stack = 0;//計數器
+        int count = 0;//計數器
 
         // A first row always exists, so CountLength is at least 1.
-        Transform Tf = CreateCrystalListH3();
+        Transform rowTransform = CreateCrystalListH3();
         // One item per entry in the player's unlock list, indexed like the crystals.
         for (int i = 0; i < GSInstance.Player.CanUseCrystalList.Length; i++) {//生成水晶
             // Three items per row; the fourth starts a new row.
-            if (Stack >= 3) {
-                Stack = 0;
-                Tf = CreateCrystalListH3();
+            if (count >= 3) {
+                count = 0;
+                rowTransform = CreateCrystalListH3();
             }
 
-            CrystalListItem CLI = Instantiate(CrystalListItem, Tf).GetComponent<CrystalListItem>();
+            CrystalListItem CLI = Instantiate(CrystalListItem, rowTransform).GetComponent<CrystalListItem>();
             Crystal Crystal = GSInstance.CSInstance.GetCrystal(i);
             CLI.Reset(this, Crystal);//生成水晶放置
             CrystalListItemList.Add(CLI);
-            Stack++;
+            count++;
         }
 
         //assign size

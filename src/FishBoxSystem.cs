@@ -348,19 +348,19 @@ public class FishBoxSystem : MonoBehaviour
     /// </summary>
     private void CheckCrystalCountMatch()
     {
-        int tmp = 0;
+        int usedCount = 0;
 
         for (int i = 0; i < GSInstance.Player.CrystalMax; i++)
         {
             if (GSInstance.CSInstance.PlayerUsedCrystal[i].Used)
             {
-                tmp += 1;
+                usedCount += 1;
             }
         }
 
-        if (GSInstance.Player.UsedCrystaCount != tmp)
+        if (GSInstance.Player.UsedCrystaCount != usedCount)
         {
-            GSInstance.SetUsedCrystaCount(tmp);
+            GSInstance.SetUsedCrystaCount(usedCount);
         }
     }
 
@@ -372,13 +372,13 @@ public class FishBoxSystem : MonoBehaviour
         {
             // Weighted pick among unlocked crystal kinds. Each kind's Range is its weight.
             int Range = 0;
-            Crystal[] temp = GSInstance.CSInstance.PlayerCrystalInfo;
+            Crystal[] crystalInfo = GSInstance.CSInstance.PlayerCrystalInfo;
 
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < crystalInfo.Length; i++)
             {
                 if (GSInstance.Player.CanUseCrystalList[i])
                 {
-                    Range += temp[i].Range;
+                    Range += crystalInfo[i].Range;
                 }
             }
 
@@ -387,11 +387,11 @@ public class FishBoxSystem : MonoBehaviour
             // less always returns 1.
             int randomV = Random.Range(1, Range + 1);
 
-            for (int i = 0; i < temp.Length; i++)
+            for (int i = 0; i < crystalInfo.Length; i++)
             {
                 if (GSInstance.Player.CanUseCrystalList[i])
                 {
-                    randomV -= temp[i].Range;
+                    randomV -= crystalInfo[i].Range;
 
                     if (randomV <= 0)
                     {

@@ -39,7 +39,7 @@ public class MagicBallPage : Page
         // CountLength counts the rows and is raised by CreateBallListH3.
         CountLength = 0;
         int count = 0;
-        Transform tempTransform = CreateBallListH3();
+        Transform rowTransform = CreateBallListH3();
         GSInstance.BSInstance.LoadBallIsFull();
         // The full state is read once and given to every item.
         bool IsFull =GSInstance.BSInstance.BallIsFull;
@@ -50,9 +50,9 @@ public class MagicBallPage : Page
             if (count >= 3)
             {
                 count = 0;
-                tempTransform = CreateBallListH3();
+                rowTransform = CreateBallListH3();
             }
-            BallListItem ballListItem = Instantiate<GameObject>(BallListItem, tempTransform).GetComponent<BallListItem>();
+            BallListItem ballListItem = Instantiate<GameObject>(BallListItem, rowTransform).GetComponent<BallListItem>();
             Ball ball=GSInstance.BSInstance.GetBall(i);
             ballListItem.Reset(this, ball,IsFull);
             BallListItemList.Add(ballListItem);

@@ -63,10 +63,10 @@ public class SummonPage : Page
         ToDay = PlayerPrefs.GetInt("ToDay");
         // The date as yyyyMMdd makes an integer in which a later day always compares greater, so a
         // new day resets the count.
-        int TimeString = int.Parse( System.DateTime.Now.ToString("yyyyMMdd"));
-        if (ToDay < TimeString)
+        int nowDate = int.Parse( System.DateTime.Now.ToString("yyyyMMdd"));
+        if (ToDay < nowDate)
         {
-            ToDay = TimeString;
+            ToDay = nowDate;
             // Ten ad summons are allowed per day.
             ToDayCount = 10;
 
@@ -155,7 +155,7 @@ public class SummonPage : Page
         }
         GSInstance.PlayOtherSound(2);
         Message = string.Format(GSInstance.SSInstance.GetFishBoxMessage(8), Message);
-        ShowAchievement(Message);
+        ShowSummonInfo(Message);
     }
 
     public string RandomGetItem()
@@ -267,7 +267,7 @@ public class SummonPage : Page
         return GSInstance.SSInstance.GetSummonText(3);
     }
 
-    public void ShowAchievement(string Message)
+    public void ShowSummonInfo(string Message)
     {
         SummonInfo.text = Message;
         SummonInfoBox.SetActive(true);
