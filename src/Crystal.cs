@@ -15,7 +15,7 @@ public abstract class Crystal:MonoBehaviour {
     public int[] MaterialIndex;//素材掉落分類，最雜則是4顆球球
 
     public int LevelCondition;//解鎖等級
-    public int Range;//範圍(隨機位置時使用)
+    public int Range;//範圍(隨機產生晶塊時的權重)
 
     public int MaterialCount;//素材掉落數量
     public int Money;//水晶擊破得錢

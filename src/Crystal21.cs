@@ -21,7 +21,7 @@ public class Crystal21 : Crystal{
         DurabilityBase = 100;
         MaterialCountBase = 5;
         StrengthenMoneyBase = 5000;
-        // Range 1, the narrowest placement spread of all crystals.
+        // Range 1, the smallest weight of all crystals, so it is the rarest one to be created.
         Range = 1;
     }
 

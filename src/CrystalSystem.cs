@@ -7,7 +7,7 @@ public class CrystalSystem : MonoBehaviour
 {
     public GameSystem GSInstance;
 
-    //인덱스에 해당하는 수정의 데이터 (경험치량, 아리마 수치 그런 것들)
+    //인덱스에 해당하는 수정의 데이터 (레벨)
     public CrystalData[] PlayerCrystalData;
     public Crystal[] PlayerCrystalInfo;
     private const int CrystalCount = 24;
