@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 10 to 18 of shared/JOBS.md, played through MainScene as the host loads it.</summary>
+/// <summary>Extra money, layout, achievements, settings, credits, the back button, saving, ads and message boxes, played through MainScene as the host loads it.</summary>
 public class MenuAndSaveTests
 {
     private const string TankBall = "FishBox/Tank/Balls/Ball(Clone)";

@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>The rules that the achievement, summon, settings and ads jobs rest on.</summary>
+/// <summary>The rules that the achievement, summon, settings and ads rest on.</summary>
 public class MenuRuleTests
 {
     [Fact]

@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using static Play;
 
-/// <summary>The rules that the tank, shop and summon jobs rest on.</summary>
+/// <summary>The rules that the tank, shop and summon rest on.</summary>
 public class RuleTests
 {
     [Fact]

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 using Xunit;
 using static Play;
 
-/// <summary>Jobs 2 to 9 of shared/JOBS.md, played through MainScene as the host loads it.</summary>
+/// <summary>The description, the ball and crystal pages, the tank and the summon page, played through MainScene as the host loads it.</summary>
 public class TankAndShopTests
 {
     private const string BallRow = "Menu/MagicBallPage/Content/Row(Clone)/Ball(Clone)/";
